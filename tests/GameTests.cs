@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// The scene and PlayerPrefs live for the whole process: each test sets the state it relies on.
+// The scene lives for the whole process: each test sets the state it relies on.
 public class GameTests
 {
     static GameTests() { Program.Build(); }
@@ -45,6 +45,7 @@ public class GameTests
     public void SoundButtonSilencesTheEffectsAndIsRestored()
     {
         Sound.isSound = true;
+        Program.Step("menu");
         Program.Step("sound");
         Assert.Same(menu.soundOff, Shown("SoundOn"));
         sound.click.isPlaying = sound.scoreUp.isPlaying = false;

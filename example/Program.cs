@@ -1,4 +1,4 @@
-// Plays the engine's part: builds the scenes' objects and turns each typed line into a click or a collision.
+// Plays the engine's part: builds the scene and turns each typed line into a click or a collision.
 using System;
 using System.Linq;
 using UnityEngine;

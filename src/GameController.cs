@@ -3,7 +3,6 @@ using UnityEngine;
 public class GameController : MonoBehaviour
 {
     public static GameController Instance;
-    // Objects scroll to the left.
     public float scrolSpeed = -1.5f;
     public bool IsGameOver;
     public int fuel;

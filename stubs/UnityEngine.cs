@@ -1,4 +1,4 @@
-// A plain stand-in for the Unity engine: only the members that src/ and the example call; AudioSource says what starts and stops.
+// A plain stand-in for the Unity engine: only the members that are called. AudioSource prints what plays and stops.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -84,7 +84,4 @@ namespace UnityEngine.UI
     public class Image : Component { public Sprite sprite; }
 }
 
-namespace UnityEngine.SceneManagement
-{
-    public class SceneManager { }
-}
+namespace UnityEngine.SceneManagement { }

@@ -16,7 +16,7 @@ public class ScrollingObject : MonoBehaviour
     void Update()
     {
         // Zeroed every frame after game over.
-        if (GameController.Instance.IsGameOver == true)
+        if (GameController.Instance.IsGameOver)
         {
             rb2d.velocity = Vector2.zero;
         }

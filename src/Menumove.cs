@@ -26,17 +26,17 @@ public class Menumove : MonoBehaviour
     void Start()
     {
       
-        GameObject s = GameObject.Find("Music");
-       _music = s != null ? s.GetComponent<Image>() : null;
+        GameObject musicButton = GameObject.Find("Music");
+       _music = musicButton != null ? musicButton.GetComponent<Image>() : null;
 
-        GameObject m = GameObject.Find("MusicOn");
-        _musicIcon = m != null ? m.GetComponent<Image>() : null;
+        GameObject musicIcon = GameObject.Find("MusicOn");
+        _musicIcon = musicIcon != null ? musicIcon.GetComponent<Image>() : null;
 
-        GameObject l = GameObject.Find("Sound");
-        sound = l != null ? l.GetComponent<Image>() : null;
+        GameObject soundButton = GameObject.Find("Sound");
+        sound = soundButton != null ? soundButton.GetComponent<Image>() : null;
 
-        GameObject a = GameObject.Find("SoundOn");
-        _soundIcon = a != null ? a.GetComponent<Image>() : null;
+        GameObject soundIcon = GameObject.Find("SoundOn");
+        _soundIcon = soundIcon != null ? soundIcon.GetComponent<Image>() : null;
 
 
         // Must run after the lookups above, because both methods write to the found images.
